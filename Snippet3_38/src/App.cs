@@ -57,7 +57,7 @@ namespace Snippet3_38
                     // \n escape above; otherwise the evaluated script could break.
                     HtmlPage.Window.Eval("throw new Error(\"Unhandled Error"
                         + " in Silverlight 2 Application " + errorMsg + "\");");
-                } catch (System.Exception) {
+                } catch (Exception) {
                 }
             }
         }

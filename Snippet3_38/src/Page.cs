@@ -7,9 +7,9 @@ namespace Snippet3_38
 {
 	public class Page : UserControl
 	{
-        internal System.Windows.Controls.Grid LayoutRoot;
-        internal System.Windows.Controls.Canvas parentCanvas;
-        internal System.Windows.Controls.TextBlock myTextBlock;
+        internal Grid LayoutRoot;
+        internal Canvas parentCanvas;
+        internal TextBlock myTextBlock;
         private bool _contentLoaded;
 
         /// <summary>
@@ -29,12 +29,9 @@ namespace Snippet3_38
                 Application.LoadComponent(this,
                     new Uri("/Snippet3-38;component/Page.xaml",
                     UriKind.Relative));
-                LayoutRoot = (System.Windows.Controls.Grid)(this.FindName(
-                    "LayoutRoot"));
-                parentCanvas = (System.Windows.Controls.Canvas)(this.FindName(
-                    "parentCanvas"));
-                myTextBlock = (System.Windows.Controls.TextBlock)(this.FindName(
-                    "myTextBlock"));
+                LayoutRoot = (Grid)this.FindName("LayoutRoot");
+                parentCanvas = (Canvas)this.FindName("parentCanvas");
+                myTextBlock = (TextBlock)this.FindName("myTextBlock");
             }
         }
 
